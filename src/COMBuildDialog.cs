@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack;
 using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Dialogs;
 
 namespace NASM_Develop_IDE
 {
@@ -83,7 +81,7 @@ namespace NASM_Develop_IDE
             // a.asm and b.asm give -f bin "a.asm b.asm" -o "bin\x.COM". An empty source list makes
             // Remove throw.
             NASMBuilder.Compile("-f bin \"" + sources.Remove(sources.Length - 1) + "\" -o \"" +
-                 solution.AbsolutePathOfBinFolder + "\\" + binaryOutput.Text + "\"", out this.output);
+                 solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + binaryOutput.Text + "\"", out this.output);
         }
     }
 }

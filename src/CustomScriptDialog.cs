@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack;
 using Microsoft.WindowsAPICodePack.Shell;
 using ScintillaNET;
 using System.Drawing;
@@ -181,12 +180,12 @@ else
                 // file.
                 solution.AbsolutePathOfSources.ForEach((source) =>
                 {
-                    pathOfObjects.Add(solution.AbsolutePathOfBinFolder + "\\" + System.IO.Path.GetFileNameWithoutExtension(source) + ".obj");
+                    pathOfObjects.Add(solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(source) + ".obj");
                 });
 
                 // Build the project.
                 this.output = NASMBuilder.BuildFromScript(path + name, solution.AbsolutePathOfSources.ToArray(), 
-                    pathOfObjects.ToArray(), solution.AbsolutePathOfBinFolder + "\\" + this.binaryOutputName.Text);
+                    pathOfObjects.ToArray(), solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + this.binaryOutputName.Text);
 
                 // The stored name always ends in .exe. For example, demo becomes demo.exe, and an
                 // empty field gives default.exe. The check is case-sensitive, so demo.EXE becomes

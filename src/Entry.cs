@@ -695,16 +695,16 @@ namespace NASM_Develop_IDE
                         if(result == DialogResult.OK)
                         {
                             // File.Create overwrites any file that already has this name.
-                            using(var stream = File.Create(Path.GetDirectoryName(this.Solution.AbsolutePathOfSources[0]) + "\\" + dialog.SourceName))
+                            using(var stream = File.Create(Path.GetDirectoryName(this.Solution.AbsolutePathOfSources[0]) + Path.DirectorySeparatorChar + dialog.SourceName))
                             {
                                 using(StreamWriter writer = new StreamWriter(stream))
                                 {
                                     writer.WriteLine(";Source Name: " + dialog.SourceName + "\n; Created On: " + DateTime.Now.ToString());
                                 }
                             }
-                            AddTab(Path.GetDirectoryName(Solution.AbsolutePathOfSources[0] ) + "\\" + dialog.SourceName);
+                            AddTab(Path.GetDirectoryName(Solution.AbsolutePathOfSources[0] ) + Path.DirectorySeparatorChar + dialog.SourceName);
 
-                            this.Solution.AbsolutePathOfSources.Add(Path.GetDirectoryName(Solution.AbsolutePathOfSources[0]) + "\\" + dialog.SourceName);
+                            this.Solution.AbsolutePathOfSources.Add(Path.GetDirectoryName(Solution.AbsolutePathOfSources[0]) + Path.DirectorySeparatorChar + dialog.SourceName);
                             // The solution is saved only after the file, the tab and the path list
                             // have all been updated. Any exception in these steps is swallowed
                             // with no message.

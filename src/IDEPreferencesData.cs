@@ -86,7 +86,7 @@ namespace NASM_Develop_IDE
             string binaryName = this.binaryOutput.Text.Replace("\"", "");
             // With one source C:\p\a.asm, bin folder C:\p\bin and name x.COM the arguments are: -f
             // bin "C:\p\a.asm" -o "C:\p\bin\x.COM".
-            NASMBuilder.Compile("-f bin \"" + sourceFiles.Remove(sourceFiles.Length - 1) + "\" -o \"" + this.solution.AbsolutePathOfBinFolder + "\\" + binaryName + "\"",
+            NASMBuilder.Compile("-f bin \"" + sourceFiles.Remove(sourceFiles.Length - 1) + "\" -o \"" + this.solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + binaryName + "\"",
                                                                                                         out this.output);
         }
 

@@ -65,9 +65,9 @@ namespace NASM_Develop_IDE
 
                 if (browser.ShowDialog(this) == DialogResult.OK)
                 {
-                    // A trailing backslash is added so okay_Click can append the solution name
+                    // A trailing separator is added so okay_Click can append the solution name
                     // directly.
-                    projectPath.Text = browser.SelectedPath + "\\";
+                    projectPath.Text = browser.SelectedPath + Path.DirectorySeparatorChar;
                 }
             }
         }
@@ -88,18 +88,18 @@ namespace NASM_Develop_IDE
         {
             // The two conditions share one branch, so an existing folder and an empty source list
             // produce the same message below. The path is plain concatenation: projectPath
-            // normally ends in a backslash from the folder browser, so "C:\Work\" + "Demo" gives
+            // normally ends in a separator from the folder browser, so "C:\Work\" + "Demo" gives
             // "C:\Work\Demo".
             if (!Directory.Exists((projectPath.Text) + (solutionName.Text)) && (sourcesList.Items.Count > 0))
             {
                 try
                 {
                     DirectoryInfo projectDir = Directory.CreateDirectory((projectPath.Text) + (solutionName.Text));
-                    DirectoryInfo binDir = Directory.CreateDirectory((projectDir.FullName) + "\\bin");
+                    DirectoryInfo binDir = Directory.CreateDirectory((projectDir.FullName) + Path.DirectorySeparatorChar + "bin");
 
                     // The project file sits beside the project folder, not inside it: for
                     // "C:\Work\Demo" this gives "C:\Work\Demo.nasmproj".
-                    string pathToProjFile = (projectDir.Parent.FullName) + "\\" + (solutionName.Text) + ".nasmproj";
+                    string pathToProjFile = (projectDir.Parent.FullName) + Path.DirectorySeparatorChar + (solutionName.Text) + ".nasmproj";
 
                     Solution projSol = new Solution();
 
@@ -110,7 +110,7 @@ namespace NASM_Develop_IDE
                     foreach (object t in sourcesList.Items)
                     {
                         // t as string best be not null :)))))
-                        absolutePathOfSources.Add((projectDir.FullName) + @"\" + (t as string));
+                        absolutePathOfSources.Add((projectDir.FullName) + Path.DirectorySeparatorChar + (t as string));
                     }
 
                     projSol.AbsolutePathOfSources = absolutePathOfSources;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack;
 using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Collections.Generic;
 using System.IO;
 using System.Drawing;
@@ -55,7 +53,7 @@ namespace NASM_Develop_IDE
         }
 
         /// <summary>
-        /// The trailing backslash lets the solution name be appended directly. For example,
+        /// The trailing separator lets the solution name be appended directly. For example,
         /// C:\Work\ plus Demo gives C:\Work\Demo.
         /// </summary>
         private void projectPath_Click(object sender, EventArgs e)
@@ -64,7 +62,7 @@ namespace NASM_Develop_IDE
             {
                 dlg.ShowDialog(this);
                 dlg.RootFolder = Environment.SpecialFolder.Personal;
-                projectPath.Text = dlg.SelectedPath + "\\";
+                projectPath.Text = dlg.SelectedPath + Path.DirectorySeparatorChar;
             }
         }
 
@@ -114,11 +112,11 @@ namespace NASM_Develop_IDE
                     {
                         // Create the directory.
                         DirectoryInfo targetDir = Directory.CreateDirectory(projectPath.Text + solutionName.Text);
-                        DirectoryInfo binDir = Directory.CreateDirectory(targetDir.FullName + "\\bin");
+                        DirectoryInfo binDir = Directory.CreateDirectory(targetDir.FullName + Path.DirectorySeparatorChar + "bin");
 
                         // The project file sits beside the new folder, not inside it. For example,
                         // C:\Work\Demo.nasmproj sits next to C:\Work\Demo.
-                        string pathProj = targetDir.Parent.FullName + "\\" + solutionName.Text + ".nasmproj";
+                        string pathProj = targetDir.Parent.FullName + Path.DirectorySeparatorChar + solutionName.Text + ".nasmproj";
 
                         Solution sln = new Solution();
                         List<string> expandedSources = new List<string>();
@@ -129,7 +127,7 @@ namespace NASM_Develop_IDE
                             string sourceNoPath = source;
                             // File.Copy does not overwrite. Two dropped files with the same name
                             // make the second copy throw, which the catch below handles.
-                            string destination = targetDir.FullName + "\\" + System.IO.Path.GetFileName(sourceNoPath);
+                            string destination = targetDir.FullName + Path.DirectorySeparatorChar + System.IO.Path.GetFileName(sourceNoPath);
 
                             File.Copy(sourceNoPath, destination);
                             expandedSources.Add(destination);
