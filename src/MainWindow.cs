@@ -17,6 +17,9 @@ namespace NASM_Develop_IDE
         /// </summary>
         internal void OpenSolution(Solution solution)
         {
+            // Mono's TabControl fails when the page that holds the focus is removed, so the
+            // focus leaves the editors before their tabs are cleared.
+            this.output.Select();
             this.editor.ClearTabs();
             this.editor.Solution = solution;
             foreach (string pathOfSource in solution.AbsolutePathOfSources)
