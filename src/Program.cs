@@ -11,6 +11,9 @@ namespace NASM_Develop_IDE
         [STAThread]
         static void Main()
         {
+            // Under Mono on X11, a key typed after a dialog with text boxes has closed can crash in
+            // the input method; keys are taken without one.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainWindow());
