@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -31,14 +32,20 @@ namespace NASM_Develop_IDE
         }
 
         /// <summary>
-        /// Shows the build output and marks each error line it names in its tab.
+        /// Shows the build output and marks each error line it names in its tab. A file that has no
+        /// tab, such as one %included from outside the project, is shown but not marked.
         /// </summary>
         private void showBuildOutput(string buildOutput)
         {
             this.output.Text = buildOutput;
             this.editor.ClearAllError();
-            DictionaryHelper.Foreach(ErrorLineNumbersExtracter.GetLineNumbers(buildOutput),
-                (nameOfSource, lines) => lines.ForEach(line => this.editor.SetErrorAt(nameOfSource, line)));
+            DictionaryHelper.Foreach(ErrorLineNumbersExtracter.GetLineNumbers(buildOutput), (nameOfSource, lines) =>
+            {
+                if (this.editor.Tabs.Values.Any(pathOfSource => Path.GetFileName(pathOfSource) == nameOfSource))
+                {
+                    lines.ForEach(line => this.editor.SetErrorAt(nameOfSource, line));
+                }
+            });
         }
 
         private void newProjectItem_Click(object sender, EventArgs e)

@@ -54,12 +54,16 @@ namespace NASM_Develop_IDE.Tests
             using (TestFolder folder = new TestFolder())
             using (MainWindow window = new MainWindow())
             {
-                Solution solution = folder.Project("good.asm", BuilderTests.Good, "bad.asm", BuilderTests.Bad);
+                // An %included file outside the project has no tab: its message is shown, its line not marked.
+                string outside = Path.Combine(folder.Path, "outside.asm");
+                File.WriteAllText(outside, "; outside the project\nbogus eax\n");
+                Solution solution = folder.Project("good.asm", BuilderTests.Good, "bad.asm", BuilderTests.Bad + "%include \"" + outside + "\"\n");
                 window.Show();
                 window.OpenSolution(solution);
 
                 ClickMenu(window, "buildItem");
                 Assert.Contains("bad.asm:2:", Find<TextBox>(window, "output").Text);
+                Assert.Contains("outside.asm:2:", Find<TextBox>(window, "output").Text);
                 ScintillaNET.Scintilla bad = EditorOf(Find<NasmEditTabList>(window, "editor"), "bad.asm");
                 Assert.Equal(Color.Red, ColourOfLine(bad, 1));
                 Assert.NotEqual(Color.Red, ColourOfLine(bad, 0));
