@@ -75,12 +75,11 @@ namespace NASM_Develop_IDE
             String sources = "";
 
             foreach (String source in solution.AbsolutePathOfSources)
-                sources += (source + " ");
+                sources += ("\"" + source + "\" ");
 
-            // Sources are joined with spaces, and the trailing space is removed. For example,
-            // a.asm and b.asm give -f bin "a.asm b.asm" -o "bin\x.COM". An empty source list makes
-            // Remove throw.
-            NASMBuilder.Compile("-f bin \"" + sources.Remove(sources.Length - 1) + "\" -o \"" +
+            // Each source is quoted on its own and followed by a space. For example, a.asm and
+            // b.asm give -f bin "a.asm" "b.asm" -o "bin\x.COM".
+            NASMBuilder.Compile("-f bin " + sources + "-o \"" +
                  solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + binaryOutput.Text + "\"", out this.output);
         }
     }

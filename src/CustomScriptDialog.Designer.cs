@@ -61,7 +61,7 @@ namespace NASM_Develop_IDE
             // 
             // buildButton
             // 
-            this.buildButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.buildButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buildButton.Location = new System.Drawing.Point(370, 459);
             this.buildButton.Name = "buildButton";
             this.buildButton.Size = new System.Drawing.Size(129, 23);

@@ -105,10 +105,10 @@ function Compile([string[]]$i, [string[]]$o)
 
 function Link([string[]]$objs, [string]$o)
 {
-    $objects = """"
+    $objects = @()
     foreach($obj in $objs)
     {
-        $objects += ($obj + "" "")
+        $objects += $obj
     }
     (gcc $objects -o $o) 2>&1  | foreach-object {$_.ToString()} | tee -variable err
     echo $err
@@ -183,9 +183,9 @@ else
                     pathOfObjects.Add(solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(source) + ".obj");
                 });
 
-                // Build the project.
+                // Build the project. An empty name builds default.exe, the name stored below.
                 this.output = NASMBuilder.BuildFromScript(path + name, solution.AbsolutePathOfSources.ToArray(), 
-                    pathOfObjects.ToArray(), solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + this.binaryOutputName.Text);
+                    pathOfObjects.ToArray(), solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + (this.binaryOutputName.Text != "" ? this.binaryOutputName.Text : "default.exe"));
 
                 // The stored name always ends in .exe. For example, demo becomes demo.exe, and an
                 // empty field gives default.exe. The check is case-sensitive, so demo.EXE becomes
@@ -213,6 +213,8 @@ else
                     Console.Write("Failed To Delete Temp File!");
                 }
 
+                // Only a build closes the dialog with OK; without a script type it stays open.
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else

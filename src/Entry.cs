@@ -30,20 +30,21 @@ namespace NASM_Develop_IDE
                 processInfo.UseShellExecute = false;
                 processInfo.CreateNoWindow = true;
                 var process = System.Diagnostics.Process.Start(processInfo);
-                // Standard output is read to the end before standard error. A tool that fills the
-                // error pipe while this read waits can stall both processes.
+                // Standard error is read in the background while standard output is read to the
+                // end, so a tool that fills either pipe cannot stall both processes.
+                var standardErrorReader = process.StandardError.ReadToEndAsync();
                 string standardOutText = process.StandardOutput.ReadToEnd();
-                string standardErrorText = process.StandardError.ReadToEnd();
+                string standardErrorText = standardErrorReader.Result;
                 process.WaitForExit();
+                process.Dispose();
 
-                // Only one stream is kept. Standard output wins whenever it has text, so errors
-                // printed alongside it are dropped. A silent run still yields a single newline,
-                // never an empty builder.
+                // Both streams are kept, standard output first. A silent run still yields a
+                // single newline, never an empty builder.
                 if (standardOutText.Length != 0)
                     compileOutput.Append(standardOutText);
-                else if (standardErrorText.Length != 0)
+                if (standardErrorText.Length != 0)
                     compileOutput.Append(standardErrorText);
-                else
+                else if (standardOutText.Length == 0)
                     compileOutput.Append("\n");
 
                 // True means only that the assembler started and finished. Its exit code is never
@@ -112,19 +113,21 @@ namespace NASM_Develop_IDE
                 processInfo.UseShellExecute = false;
                 processInfo.CreateNoWindow = true;
                 var process = System.Diagnostics.Process.Start(processInfo);
-                // Standard output is drained before standard error, as in Compile, so a linker
-                // that writes a lot of errors can stall here.
+                // Standard error is read in the background, as in Compile, so a linker that
+                // writes a lot of errors cannot stall here.
+                var standardErrorReader = process.StandardError.ReadToEndAsync();
                 string standardOutText = process.StandardOutput.ReadToEnd();
-                string standardErrorText = process.StandardError.ReadToEnd();
+                string standardErrorText = standardErrorReader.Result;
                 process.WaitForExit();
+                process.Dispose();
 
-                // Standard output has priority. Linker errors only show up when nothing was
-                // written to standard output, and an empty run gives a single newline.
+                // Both streams are kept, standard output first, and an empty run gives a single
+                // newline.
                 if (standardOutText.Length != 0)
                     linkOutput.Append(standardOutText);
-                else if (standardErrorText.Length != 0)
+                if (standardErrorText.Length != 0)
                     linkOutput.Append(standardErrorText);
-                else
+                else if (standardOutText.Length == 0)
                     linkOutput.Append("\n");
 
                 // The exit code of "gcc" is not checked. True only says the process ran, so linker
@@ -164,9 +167,9 @@ namespace NASM_Develop_IDE
                         catch
                         {
                             // Deleting stops at the first file that cannot be removed, and Clean
-                            // still returns true. Files after it, and every subfolder, are left in
+                            // returns false. Files after it, and every subfolder, are left in
                             // place.
-                            break;
+                            return false;
                         }
                     }
 
@@ -177,7 +180,7 @@ namespace NASM_Develop_IDE
                 }
                 catch
                 {
-                    // False comes back only when listing the folder fails.
+                    // False comes back here when listing the folder fails.
                     return false;
                 }
 
@@ -255,7 +258,7 @@ namespace NASM_Develop_IDE
                     string error_code = lines[line - 1];
 
                     //Reset start and length
-                    int start = editor.Text.IndexOf(error_code);
+                    int start = editor.GetFirstCharIndexFromLine(line - 1);
                     int length = error_code.Length;
                     int x = editor.SelectionStart;
 
@@ -265,6 +268,7 @@ namespace NASM_Develop_IDE
                     //Make Text Viable
                     editor.SelectionFont = new System.Drawing.Font(editor.SelectionFont, System.Drawing.FontStyle.Underline);
                     editor.SelectionColor = System.Drawing.Color.Red;
+                    editor.Select(x, 0);
                 }
             }
         }
@@ -283,7 +287,7 @@ namespace NASM_Develop_IDE
                     string error_code = lines[line - 1];
 
                     //Reset start and length
-                    int start = editor.Text.IndexOf(error_code);
+                    int start = editor.GetFirstCharIndexFromLine(line - 1);
                     int length = error_code.Length;
                     int x = editor.SelectionStart;
 
@@ -311,7 +315,7 @@ namespace NASM_Develop_IDE
                     string error_code = lines[line - 1];
 
                     //Reset start and length
-                    int start = editor.Text.IndexOf(error_code);
+                    int start = editor.GetFirstCharIndexFromLine(line - 1);
                     int length = error_code.Length;
                     int x = editor.SelectionStart;
 
@@ -321,6 +325,7 @@ namespace NASM_Develop_IDE
                     //Make Text Viable
                     editor.SelectionFont = new System.Drawing.Font(editor.SelectionFont, System.Drawing.FontStyle.Underline);
                     editor.SelectionColor = System.Drawing.Color.Green;
+                    editor.Select(x, 0);
                 }
             }
         }
@@ -339,7 +344,7 @@ namespace NASM_Develop_IDE
                     string error_code = lines[line - 1];
 
                     //Reset start and length
-                    int start = editor.Text.IndexOf(error_code);
+                    int start = editor.GetFirstCharIndexFromLine(line - 1);
                     int length = error_code.Length;
                     int x = editor.SelectionStart;
 
@@ -370,7 +375,7 @@ namespace NASM_Develop_IDE
                 string error_code = lines[line - 1];
 
                 //Reset start and length
-                int start = editor.Text.IndexOf(error_code);
+                int start = editor.GetFirstCharIndexFromLine(line - 1);
                 int length = error_code.Length;
                 int x = editor.SelectionStart;
 
@@ -509,7 +514,7 @@ namespace NASM_Develop_IDE
             box.Scrolling.ScrollBars = ScrollBars.Both;
             box.Scrolling.XOffset = 5;
             box.ConfigurationManager.Configure();
-            using (var stream = File.Open(pathOfSource, FileMode.Open))
+            using (var stream = File.Open(pathOfSource, FileMode.Open, FileAccess.Read))
             {
                 using(var reader = new StreamReader(stream))
                 {
@@ -581,7 +586,9 @@ namespace NASM_Develop_IDE
                 // Every tab whose title equals oldName is renamed, not only the first one.
                 if (page.Text == oldName)
                 {
-                    _tabs[page.Controls[0] as ScintillaNET.Scintilla] = newName;
+                    // The stored path keeps its folder; only the file name changes.
+                    var box = page.Controls[0] as ScintillaNET.Scintilla;
+                    _tabs[box] = Path.Combine(Path.GetDirectoryName(_tabs[box]), newName);
                     page.Text = newName;
                 }
             });
@@ -590,7 +597,8 @@ namespace NASM_Develop_IDE
         public void RenameTab(int index,string newName)
         {
             List<TabPage> pages = new List<TabPage>(tabs.TabPages.Cast<TabPage>());
-            _tabs[pages[index].Controls[0] as ScintillaNET.Scintilla] = newName;
+            var box = pages[index].Controls[0] as ScintillaNET.Scintilla;
+            _tabs[box] = Path.Combine(Path.GetDirectoryName(_tabs[box]), newName);
             pages[index].Text = newName;
         }
 
@@ -706,15 +714,17 @@ namespace NASM_Develop_IDE
 
                             this.Solution.AbsolutePathOfSources.Add(Path.GetDirectoryName(Solution.AbsolutePathOfSources[0]) + Path.DirectorySeparatorChar + dialog.SourceName);
                             // The solution is saved only after the file, the tab and the path list
-                            // have all been updated. Any exception in these steps is swallowed
-                            // with no message.
+                            // have all been updated. Any exception in these steps is logged and
+                            // shown.
                             this.Solution.Save(this);
                         }
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionPrinter.Print(ex);
+                MessageBox.Show(ex.Message, "Source Couldn't Be Added!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
        

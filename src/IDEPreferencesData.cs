@@ -75,18 +75,18 @@ namespace NASM_Develop_IDE
             // Runs before compiling, so the bin folder is cleared ahead of each build.
             NASMBuilder.Clean(this.solution.AbsolutePathOfBinFolder);
             this.solution.NameOfOutputBinary = this.binaryOutput.Text;
-            // Each path is followed by a space, and Remove drops the last one. With no sources the
-            // string stays empty and Remove(-1) throws ArgumentOutOfRangeException.
+            // Each path is quoted on its own and followed by a space. With no sources the string
+            // stays empty and nasm reports that no input file was given.
             string sourceFiles = "";
             foreach (string pathToSource in this.solution.AbsolutePathOfSources)
             {
-                sourceFiles += pathToSource + " ";
+                sourceFiles += "\"" + pathToSource + "\" ";
             }
             // Quotes are stripped so the name cannot close the quoted -o path early.
             string binaryName = this.binaryOutput.Text.Replace("\"", "");
             // With one source C:\p\a.asm, bin folder C:\p\bin and name x.COM the arguments are: -f
             // bin "C:\p\a.asm" -o "C:\p\bin\x.COM".
-            NASMBuilder.Compile("-f bin \"" + sourceFiles.Remove(sourceFiles.Length - 1) + "\" -o \"" + this.solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + binaryName + "\"",
+            NASMBuilder.Compile("-f bin " + sourceFiles + "-o \"" + this.solution.AbsolutePathOfBinFolder + System.IO.Path.DirectorySeparatorChar + binaryName + "\"",
                                                                                                         out this.output);
         }
 

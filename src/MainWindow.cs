@@ -134,7 +134,7 @@ namespace NASM_Develop_IDE
                     ? toolOutput.ToString() : "NASM Could Not Be Started!\n");
             }
 
-            if (FileCountRatio.GetRatioOfObjectToSourceFiles(Path.GetDirectoryName(solution.AbsolutePathOfSources[0]),
+            if (FileCountRatio.GetRatioOfObjectToSourceFiles(Path.GetDirectoryName(solution.AbsolutePathOfBinFolder),
                     solution.AbsolutePathOfBinFolder, solution.NameOfOutputBinary) == 1)
             {
                 buildOutput.Append(NASMBuilder.Link(objects + "-o \"" + Path.Combine(solution.AbsolutePathOfBinFolder, solution.NameOfOutputBinary) + "\"", out toolOutput)

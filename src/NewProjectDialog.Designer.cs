@@ -82,7 +82,7 @@ namespace NASM_Develop_IDE
             // 
             // okay
             // 
-            this.okay.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.okay.DialogResult = System.Windows.Forms.DialogResult.None;
             this.okay.Location = new System.Drawing.Point(242, 203);
             this.okay.Name = "okay";
             this.okay.Size = new System.Drawing.Size(75, 23);

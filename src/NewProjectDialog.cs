@@ -77,8 +77,7 @@ namespace NASM_Develop_IDE
         public string Author { get => this.author.Text; }
 
         /// <summary>
-        /// This is true only when the project file was created; DialogResult alone cannot show
-        /// that, because the OK button always sets it.
+        /// This is true only when the project file was created.
         /// </summary>
         public bool SuccessfullyClosedWithOKAY { get => createdSuccesfully; }
 
@@ -124,7 +123,9 @@ namespace NASM_Develop_IDE
                     if (Solution.CreateSolution(pathToProjFile, projSol))
                     {
                         // Close runs before the flag is set, so a FormClosing or FormClosed
-                        // handler still sees createdSuccesfully as false.
+                        // handler still sees createdSuccesfully as false. Only this path closes
+                        // with OK; after the message below the dialog stays open for a retry.
+                        this.DialogResult = DialogResult.OK;
                         this.Close();
                         this.createdSuccesfully = true;
                     }

@@ -4,6 +4,7 @@ using Microsoft.WindowsAPICodePack.Shell;
 using System.Collections.Generic;
 using System.IO;
 using System.Drawing;
+using System.Linq;
 
 namespace NASM_Develop_IDE
 {
@@ -60,9 +61,11 @@ namespace NASM_Develop_IDE
         {
             using (var dlg = new FolderBrowserDialog())
             {
-                dlg.ShowDialog(this);
                 dlg.RootFolder = Environment.SpecialFolder.Personal;
-                projectPath.Text = dlg.SelectedPath + Path.DirectorySeparatorChar;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    projectPath.Text = dlg.SelectedPath + Path.DirectorySeparatorChar;
+                }
             }
         }
 
@@ -125,8 +128,9 @@ namespace NASM_Develop_IDE
                         foreach (String source in sourcesList)
                         {
                             string sourceNoPath = source;
-                            // File.Copy does not overwrite. Two dropped files with the same name
-                            // make the second copy throw, which the catch below handles.
+                            // File.Copy does not overwrite. Two dropped files from different folders
+                            // with the same name make the second copy throw, which the catch below
+                            // handles.
                             string destination = targetDir.FullName + Path.DirectorySeparatorChar + System.IO.Path.GetFileName(sourceNoPath);
 
                             File.Copy(sourceNoPath, destination);
@@ -145,7 +149,9 @@ namespace NASM_Develop_IDE
                         if (Solution.CreateSolution(pathProj, sln))
                         {
                             // The caller reads the flag after the dialog returns, so setting it
-                            // after Close still takes effect.
+                            // after Close still takes effect. Only this path closes with OK; after
+                            // the message below the dialog stays open for a retry.
+                            DialogResult = DialogResult.OK;
                             base.Close();
                             createdSuccesfully = true;
                         }
@@ -190,8 +196,7 @@ namespace NASM_Develop_IDE
             else if (dlgRst == System.Windows.Forms.DialogResult.No)
             {
                 sourcesList.Clear();
-                // Overrides the OK result from the button, so the caller can tell the user chose
-                // to start over.
+                // Closes with Retry, so the caller can tell the user chose to start over.
                 DialogResult = DialogResult.Retry;
             }
             
@@ -216,8 +221,8 @@ namespace NASM_Develop_IDE
         private void sourcePanel_DragDrop(object sender, DragEventArgs e)
         {
             String[] paths = e.Data.GetData(DataFormats.FileDrop) as String[];
-            // Duplicates are not filtered. A file dropped twice is listed and copied twice.
-            sourcesList.AddRange(paths);
+            // A file dropped twice is listed and copied once.
+            sourcesList.AddRange(paths.Except(sourcesList).ToList());
         }
 
         private List<string> sourcesList;

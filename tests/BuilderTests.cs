@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace NASM_Develop_IDE.Tests
@@ -26,6 +28,11 @@ namespace NASM_Develop_IDE.Tests
                 Assert.Contains("error", output.ToString());
                 var lines = ErrorLineNumbersExtracter.GetLineNumbers(output.ToString());
                 Assert.Equal(new[] { 2 }, lines["bad.asm"]);
+
+                // More error text than a pipe holds.
+                File.WriteAllText("many.asm", string.Concat(Enumerable.Repeat("movx eax, 0\n", 3000)));
+                Assert.True(Task.Run(() => NASMBuilder.Compile("-f elf64 many.asm -o many.obj", out output)).Wait(30000), "Compile hung");
+                Assert.Contains("many.asm:3000:", output.ToString());
             }
         }
 
@@ -50,6 +57,12 @@ namespace NASM_Develop_IDE.Tests
                 Assert.True(NASMBuilder.Link("missing.obj -o out", out output));
                 Assert.Contains("missing.obj", output.ToString());
                 Assert.False(File.Exists("out"));
+
+                // More undefined references than a pipe holds.
+                File.WriteAllText("calls.asm", "global main\nsection .text\nmain:\n" + string.Concat(Enumerable.Range(1, 3000).Select(i => "extern f" + i + "\ncall f" + i + "\n")));
+                Assert.True(NASMBuilder.Compile("-f elf64 calls.asm -o calls.obj", out output));
+                Assert.True(Task.Run(() => NASMBuilder.Link("calls.obj -o out", out output)).Wait(30000), "Link hung");
+                Assert.Contains("f3000", output.ToString());
             }
         }
 

@@ -88,6 +88,9 @@ namespace NASM_Develop_IDE.Tests
 
                 ClickMenu(window, "cleanItem");
                 Assert.Empty(Directory.GetFiles(solution.AbsolutePathOfBinFolder));
+
+                window.OpenSolution(folder.Project());
+                ClickMenu(window, "buildItem");
             }
         }
 
@@ -116,11 +119,30 @@ namespace NASM_Develop_IDE.Tests
         }
 
         [Fact]
+        public void NewProjectFromExistingListsAFileDroppedTwiceOnce()
+        {
+            using (TestFolder folder = new TestFolder())
+            using (NewProjectFromExisting dialog = new NewProjectFromExisting())
+            {
+                File.WriteAllText("main.asm", "");
+                dialog.Show();
+                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Path.Combine(folder.Path, "main.asm") }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                onDragDrop.Invoke(Find<Panel>(dialog, "sourcePanel"), new object[] { drop });
+                onDragDrop.Invoke(Find<Panel>(dialog, "sourcePanel"), new object[] { drop });
+
+                Assert.Single((System.Collections.Generic.List<string>)typeof(NewProjectFromExisting).GetField("sourcesList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+            }
+        }
+
+        [Fact]
         public void ScriptDialogBuildsThroughPowerShellAndStoresTheOutputName()
         {
             using (TestFolder folder = new TestFolder())
             {
-                Solution solution = folder.Project("main.asm", BuilderTests.Good);
+                Solution solution = folder.Project("main.asm", BuilderTests.Good, "lib.asm", "global helper\nsection .text\nhelper:\n    ret\n");
+                // An empty name is optional and builds default.exe.
+                foreach (string name in new[] { "prog.exe", "" })
                 using (CustomScriptDialog dialog = new CustomScriptDialog(solution))
                 {
                     dialog.Show();
@@ -128,14 +150,15 @@ namespace NASM_Develop_IDE.Tests
                     scriptType.SelectedIndex = 0;
                     typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scriptType, new object[] { System.EventArgs.Empty });
                     ScintillaNET.Scintilla script = Find<Panel>(dialog, "panel").Controls.OfType<ScintillaNET.Scintilla>().Single();
-                    script.Text = script.Text.Replace("-fwin32", "-felf64").Replace("tee -variable", "Tee-Object -Variable").Replace("gcc $objects", "gcc $objs");
-                    Find<TextBox>(dialog, "binaryOutputName").Text = "prog.exe";
+                    script.Text = script.Text.Replace("-fwin32", "-felf64").Replace("tee -variable", "Tee-Object -Variable");
+                    Find<TextBox>(dialog, "binaryOutputName").Text = name;
                     Find<Button>(dialog, "buildButton").PerformClick();
 
+                    string binary = name == "" ? "default.exe" : name;
                     Assert.NotNull(dialog.BuildOutput);
-                    Assert.True(File.Exists(Path.Combine(solution.AbsolutePathOfBinFolder, "main.obj")), dialog.BuildOutput);
-                    Assert.True(File.Exists(Path.Combine(solution.AbsolutePathOfBinFolder, "prog.exe")), dialog.BuildOutput);
-                    Assert.Equal("prog.exe", Solution.Open(Path.Combine(folder.Path, "Demo.nasmproj")).NameOfOutputBinary);
+                    Assert.True(File.Exists(Path.Combine(solution.AbsolutePathOfBinFolder, "lib.obj")), dialog.BuildOutput);
+                    Assert.True(File.Exists(Path.Combine(solution.AbsolutePathOfBinFolder, binary)), dialog.BuildOutput);
+                    Assert.Equal(binary, Solution.Open(Path.Combine(folder.Path, "Demo.nasmproj")).NameOfOutputBinary);
                 }
             }
         }
@@ -154,6 +177,14 @@ namespace NASM_Develop_IDE.Tests
 
                     Assert.Equal("\n", dialog.Output.ToString());
                     Assert.Equal(5, new FileInfo(Path.Combine(solution.AbsolutePathOfBinFolder, "prog.com")).Length);
+                }
+                // Each source reaches nasm as its own file; with none, nasm says so.
+                foreach (Solution sources in new[] { folder.Project("main.asm", "", "more.asm", ""), folder.Project() })
+                using (IDEPreferencesData dialog = new IDEPreferencesData(sources))
+                {
+                    dialog.Show();
+                    Find<Button>(dialog, "buildButton").PerformClick();
+                    Assert.Matches("more than one input file|no input file", dialog.Output.ToString());
                 }
             }
         }
@@ -223,7 +254,8 @@ namespace NASM_Develop_IDE.Tests
                 tabs.RenameTab("b.asm", "c.asm");
                 Assert.Equal("three", tabs.GetSourceCodeFromTab("c.asm"));
                 tabs.RenameTab(0, "d.asm");
-                Assert.Equal(new[] { "d.asm", "c.asm" }, tabs.Tabs.Values);
+                string project = Path.Combine(folder.Path, "Demo");
+                Assert.Equal(new[] { Path.Combine(project, "d.asm"), Path.Combine(project, "c.asm") }, tabs.Tabs.Values);
 
                 tabs.RemoveTab(0);
                 Assert.Equal("c.asm", tabs.SelectedTab.Value.Value);
