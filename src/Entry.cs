@@ -66,36 +66,36 @@ namespace NASM_Develop_IDE
         {
             Runspace runSpace = System.Management.Automation.Runspaces.RunspaceFactory.CreateRunspace();
             runSpace.Open();
-            var runSpaceInvoker = runSpace.CreatePipeline();
+            var pipeline = runSpace.CreatePipeline();
             Command command = new Command(filename, false);
             // The three values are bound by position, in order: sources, objects, then output
             // path. The script's parameters must be declared in that order.
-            command.Parameters.Add(new CommandParameter(null, (object)nasmSource));
-            command.Parameters.Add(new CommandParameter(null, (object)objects));
-            command.Parameters.Add(new CommandParameter(null, (object)output));
-            runSpaceInvoker.Commands.Add(command);
-            var output2 = new System.Collections.ObjectModel.Collection<PSObject>();
+            command.Parameters.Add(new CommandParameter(null, nasmSource));
+            command.Parameters.Add(new CommandParameter(null, objects));
+            command.Parameters.Add(new CommandParameter(null, output));
+            pipeline.Commands.Add(command);
+            var results = new System.Collections.ObjectModel.Collection<PSObject>();
             try
             {
-                output2 = runSpaceInvoker.Invoke();
+                results = pipeline.Invoke();
             }
             catch (Exception e)
             {
                 // A failing script comes back as its message text, not as an exception. Callers
                 // cannot tell script output apart from a failure.
-                output2.Add(new PSObject(e.Message));
+                results.Add(new PSObject(e.Message));
             }
             // The runspace is closed after the try, so it is closed on both paths. An exception
             // thrown before Invoke, for example from Open, would leave it unclosed.
             runSpace.Close();
             StringBuilder stringBuilder = new StringBuilder();
-            foreach (PSObject pSObject in output2)
+            foreach (PSObject result in results)
             {
                 // Output lines that are null are skipped. Every other item becomes one line of the
                 // returned text.
-                if (pSObject != null)
+                if (result != null)
                 {
-                    stringBuilder.AppendLine(pSObject.ToString());
+                    stringBuilder.AppendLine(result.ToString());
                 }
             }
             return stringBuilder.ToString();
