@@ -440,7 +440,7 @@ namespace NASM_Develop_IDE
         private Dictionary<ScintillaNET.Scintilla, string> _tabs;
         private TabControl tabs;
         
-        private Solution _ss; public Solution Solution { get => _ss; set => _ss = value; }
+        private Solution _solution; public Solution Solution { get => _solution; set => _solution = value; }
 
         private IContainer components = null;
 
