@@ -30,12 +30,12 @@ namespace NASM_Develop_IDE
         {
             // XmlSerializer writes the public read/write properties, so AllowPlugins, NASMTemplate
             // and PluginBinPath are all stored.
-            XmlSerializer szrlr = new XmlSerializer(this.GetType());
+            XmlSerializer serializer = new XmlSerializer(this.GetType());
             // The relative name resolves against the current working directory, not the
             // executable's folder. File.Create overwrites any existing file.
             using (FileStream fs = File.Create("nasmdevide.conf"))
             {
-                szrlr.Serialize(fs, this);
+                serializer.Serialize(fs, this);
             }
         }
 
@@ -46,12 +46,12 @@ namespace NASM_Develop_IDE
         /// <returns>A New Instance Of This Type If No Exception Is Thrown.</returns>
         public static IDEPreferences Open(string filePath)
         {
-            XmlSerializer szrlr = new XmlSerializer(typeof(IDEPreferences));
+            XmlSerializer serializer = new XmlSerializer(typeof(IDEPreferences));
             // FileMode.Open throws FileNotFoundException when the file is missing. Deserialize
             // throws InvalidOperationException on malformed XML.
             using (FileStream fs = File.Open(filePath, FileMode.Open))
             {
-                return szrlr.Deserialize(fs) as IDEPreferences;
+                return serializer.Deserialize(fs) as IDEPreferences;
             }
 
         }

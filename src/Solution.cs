@@ -51,10 +51,10 @@ namespace NASM_Develop_IDE
         /// </summary>
         public void UpdateSolution()
         {
-            XmlSerializer szrlr = new XmlSerializer(typeof(Solution));
+            XmlSerializer serializer = new XmlSerializer(typeof(Solution));
             using (FileStream fs = File.Create(this.pathOfProjectFile))
             {
-                szrlr.Serialize(fs, this);
+                serializer.Serialize(fs, this);
             }
         }
 
@@ -72,10 +72,10 @@ namespace NASM_Develop_IDE
         /// </summary>
         public static Solution Open(string pathOfProjectFile)
         {
-            XmlSerializer szrlr = new XmlSerializer(typeof(Solution));
+            XmlSerializer serializer = new XmlSerializer(typeof(Solution));
             using (FileStream fs = File.Open(pathOfProjectFile, FileMode.Open))
             {
-                Solution solution = szrlr.Deserialize(fs) as Solution;
+                Solution solution = serializer.Deserialize(fs) as Solution;
                 solution.pathOfProjectFile = pathOfProjectFile;
                 return solution;
             }
