@@ -7,15 +7,16 @@ namespace NASM_Develop_IDE
     static class DictionaryHelper
     {
         /// <summary>
-        /// Copies keys and values first, so x may change d. The two arrays keep matching order.
+        /// Copies keys and values first, so the action may change the dictionary. The two arrays
+        /// keep matching order.
         /// </summary>
-        public static void Foreach<T, T2>(Dictionary<T, T2> d, Action<T, T2> x)
+        public static void Foreach<T, T2>(Dictionary<T, T2> dictionary, Action<T, T2> action)
         {
-            T[] ks = d.Keys.ToArray();
-            T2[] vs = d.Values.ToArray();
+            T[] keys = dictionary.Keys.ToArray();
+            T2[] values = dictionary.Values.ToArray();
 
-            for (int i = 0; i < ks.Length; i++)
-                x(ks[i], vs[i]);
+            for (int i = 0; i < keys.Length; i++)
+                action(keys[i], values[i]);
         }
     }
 }
