@@ -20,7 +20,7 @@ namespace NASM_Develop_IDE
                 Regex regexAsmDir = new Regex(@".*\.(asm)");
                 Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
 
-                Regex exRegex = new Regex(@"(\d+):");
+                Regex lineNumberRegex = new Regex(@"(\d+):");
                 // Splits only on Environment.NewLine and drops blank lines.
                 string[] seperatedLines = output.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
@@ -43,7 +43,7 @@ namespace NASM_Develop_IDE
                         }
 
                         // add filename and line number to the list
-                        Match matchLineNumberInFile = exRegex.Match(lineOutput.Replace(matchAsm.Value, ""));
+                        Match matchLineNumberInFile = lineNumberRegex.Match(lineOutput.Replace(matchAsm.Value, ""));
                         if (matchLineNumberInFile.Success && matchLineNumberInFile.Groups.Count > 1)
                         {
                             list.Add(int.Parse(matchLineNumberInFile.Groups[1].Value));
@@ -57,8 +57,7 @@ namespace NASM_Develop_IDE
             {
                 // Any failure returns an empty dictionary for the whole output, including null
                 // input or a number too large for int.Parse.
-                Dictionary<string, List<int>> emptyDict = new Dictionary<string, List<int>>();
-                return emptyDict;
+                return new Dictionary<string, List<int>>();
             }
         }
     }
