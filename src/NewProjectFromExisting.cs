@@ -99,8 +99,7 @@ namespace NASM_Develop_IDE
 
             foreach (String source in sourcesList)
             {
-                string sourceNoPath = source;
-                sourceListString += "• " + sourceNoPath + "\n";
+                sourceListString += "• " + source + "\n";
             }
 
             // Ask the user to confirm the project, then move on.
@@ -127,13 +126,12 @@ namespace NASM_Develop_IDE
                         // Copy all sources from source list to destination folder.
                         foreach (String source in sourcesList)
                         {
-                            string sourceNoPath = source;
                             // File.Copy does not overwrite. Two dropped files from different folders
                             // with the same name make the second copy throw, which the catch below
                             // handles.
-                            string destination = targetDir.FullName + Path.DirectorySeparatorChar + System.IO.Path.GetFileName(sourceNoPath);
+                            string destination = targetDir.FullName + Path.DirectorySeparatorChar + System.IO.Path.GetFileName(source);
 
-                            File.Copy(sourceNoPath, destination);
+                            File.Copy(source, destination);
                             expandedSources.Add(destination);
                         }
 
@@ -152,7 +150,7 @@ namespace NASM_Develop_IDE
                             // after Close still takes effect. Only this path closes with OK; after
                             // the message below the dialog stays open for a retry.
                             DialogResult = DialogResult.OK;
-                            base.Close();
+                            Close();
                             createdSuccesfully = true;
                         }
                         else
@@ -176,7 +174,7 @@ namespace NASM_Develop_IDE
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Hand);
 
-                        base.Close();
+                        Close();
                         createdSuccesfully = false;
                     }
                 }
@@ -204,7 +202,7 @@ namespace NASM_Develop_IDE
 
         private void cancel_Click(object sender, EventArgs e)
         {
-            base.Close();
+            Close();
         }
         
         private void NewProjectDialog_Load(object sender, EventArgs e)
