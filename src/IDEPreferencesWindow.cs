@@ -18,7 +18,7 @@ namespace NASM_Develop_IDE
             // Controls are found by their designer Name under their tab page. If a name does not
             // match, the cast gives null and Highlight receives it.
             TextBoxHighlighter.Highlight(this.generalSection.Controls["defaultPluginBinPath"] as TextBox, "Enter Plugin Path (Leave Blank For The Default Path)");
-            this.AeroGlassCompositionChanged += this.BuildDialog_AeroGlassCompositionChanged;
+            this.AeroGlassCompositionChanged += this.PreferencesWindow_AeroGlassCompositionChanged;
             if (GlassForm.AeroGlassCompositionEnabled)
             {
                 this.ExcludeControlFromAeroGlass(this.panel);
@@ -34,7 +34,7 @@ namespace NASM_Develop_IDE
         {
             this.InitializeComponent();
             TextBoxHighlighter.Highlight(this.generalSection.Controls["defaultPluginBinPath"] as TextBox, "Enter Plugin Path (Leave Blank For The Default Path)");
-            this.AeroGlassCompositionChanged += this.BuildDialog_AeroGlassCompositionChanged;
+            this.AeroGlassCompositionChanged += this.PreferencesWindow_AeroGlassCompositionChanged;
             if (GlassForm.AeroGlassCompositionEnabled)
             {
                 this.ExcludeControlFromAeroGlass(this.panel);
@@ -52,7 +52,7 @@ namespace NASM_Develop_IDE
         /// Re-excluding the panel and invalidating repaints it opaque once glass returns. Otherwise
         /// the form falls back to Aqua.
         /// </summary>
-        private void BuildDialog_AeroGlassCompositionChanged(object sender, AeroGlassCompositionChangedEventArgs e)
+        private void PreferencesWindow_AeroGlassCompositionChanged(object sender, AeroGlassCompositionChangedEventArgs e)
         {
             if (e.GlassAvailable)
             {
